@@ -1,0 +1,43 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Ampermeter : MonoBehaviour
+{
+    public GameObject firstR;
+    public GameObject secondR;
+    public GameObject thirdR;
+    public GameObject Etalon;
+    public Slider slider;
+
+    public float dif;
+    public float totalR;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        float firstI = firstR.GetComponent<Resistance>().resistance;
+        float secondI = secondR.GetComponent<Resistance>().resistance;
+        float thirdI = thirdR.GetComponent<Resistance>().resistance;
+
+        // Combines the three resistances as parallel resistors, 1/R = 1/R1 + 1/R2 + 1/R3; e.g. 2,
+        // 3 and 6 give 36/36 = 1. A zero resistance makes the denominator zero.
+        totalR = (firstI * secondI * thirdI) / (firstR.GetComponent<Resistance>().resistance * secondR.GetComponent<Resistance>().resistance + firstR.GetComponent<Resistance>().resistance * thirdI + secondR.GetComponent<Resistance>().resistance * thirdI);
+        float sliderVal = slider.value;
+        float slivvs = slider.maxValue - slider.value;
+        // Compares the slider's split ratio with Etalon/(Etalon+totalR); zero means the bridge is
+        // balanced.
+        dif = (slivvs / (sliderVal + slivvs)) - (Etalon.GetComponent<Resistance>().resistance/(Etalon.GetComponent<Resistance>().resistance + totalR));
+        // Scales the imbalance by 150 and clamps to ±93 degrees around 180, so 0.5 out of balance
+        // pins the needle at 273.
+        dif = Mathf.Clamp(dif * 150, -93, 93) + 180;
+        Quaternion rot = Quaternion.Euler(transform.eulerAngles.x, transform.eulerAngles.y, dif);
+        transform.rotation = rot;
+
+
+    }
+}
