@@ -20,13 +20,13 @@ public class Ampermeter : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float firstI = firstR.GetComponent<Resistance>().resistance;
-        float secondI = secondR.GetComponent<Resistance>().resistance;
-        float thirdI = thirdR.GetComponent<Resistance>().resistance;
+        float firstRes = firstR.GetComponent<Resistance>().resistance;
+        float secondRes = secondR.GetComponent<Resistance>().resistance;
+        float thirdRes = thirdR.GetComponent<Resistance>().resistance;
 
         // Combines the three resistances as parallel resistors, 1/R = 1/R1 + 1/R2 + 1/R3; e.g. 2,
-        // 3 and 6 give 36/36 = 1. A zero resistance makes the denominator zero.
-        totalR = (firstI * secondI * thirdI) / (firstR.GetComponent<Resistance>().resistance * secondR.GetComponent<Resistance>().resistance + firstR.GetComponent<Resistance>().resistance * thirdI + secondR.GetComponent<Resistance>().resistance * thirdI);
+        // 3 and 6 give 36/36 = 1. Two zero resistances make the denominator zero.
+        totalR = (firstRes * secondRes * thirdRes) / (firstRes * secondRes + firstRes * thirdRes + secondRes * thirdRes);
         float sliderVal = slider.value;
         float slivvs = slider.maxValue - slider.value;
         // Compares the slider's split ratio with Etalon/(Etalon+totalR); zero means the bridge is
