@@ -28,15 +28,14 @@ public class Ampermeter : MonoBehaviour
         // 3 and 6 give 36/36 = 1. Two zero resistances make the denominator zero.
         totalR = (firstRes * secondRes * thirdRes) / (firstRes * secondRes + firstRes * thirdRes + secondRes * thirdRes);
         float sliderVal = slider.value;
-        float slivvs = slider.maxValue - slider.value;
+        float sliderRest = slider.maxValue - slider.value;
         // Compares the slider's split ratio with Etalon/(Etalon+totalR); zero means the bridge is
         // balanced.
-        dif = (slivvs / (sliderVal + slivvs)) - (Etalon.GetComponent<Resistance>().resistance/(Etalon.GetComponent<Resistance>().resistance + totalR));
+        dif = (sliderRest / (sliderVal + sliderRest)) - (Etalon.GetComponent<Resistance>().resistance/(Etalon.GetComponent<Resistance>().resistance + totalR));
         // Scales the imbalance by 150 and clamps to ±93 degrees around 180, so 0.5 out of balance
         // pins the needle at 273.
         dif = Mathf.Clamp(dif * 150, -93, 93) + 180;
-        Quaternion rot = Quaternion.Euler(transform.eulerAngles.x, transform.eulerAngles.y, dif);
-        transform.rotation = rot;
+        transform.rotation = Quaternion.Euler(transform.eulerAngles.x, transform.eulerAngles.y, dif);
 
 
     }
