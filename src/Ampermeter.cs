@@ -28,7 +28,7 @@ public class Ampermeter : MonoBehaviour
         // 3 and 6 give 36/36 = 1. Two zero resistances make the denominator zero.
         totalR = (firstRes * secondRes * thirdRes) / (firstRes * secondRes + firstRes * thirdRes + secondRes * thirdRes);
         float sliderVal = slider.value;
-        float sliderRest = slider.maxValue - slider.value;
+        float sliderRest = slider.maxValue - sliderVal;
         // Compares the slider's split ratio with Etalon/(Etalon+totalR); zero means the bridge is
         // balanced.
         dif = (sliderRest / (sliderVal + sliderRest)) - (Etalon.GetComponent<Resistance>().resistance/(Etalon.GetComponent<Resistance>().resistance + totalR));
